@@ -1,0 +1,17 @@
+using UnityEngine;
+using Facebook.Unity;
+
+public class OpenURL : MonoBehaviour 
+{
+	public string URL = "https://www.facebook.com/samplestudio";
+	public string analText;
+
+    public void OnClick()
+    {
+		// Taps before the Facebook SDK has initialized are not logged.
+		if (FB.IsInitialized) 
+		{
+			FB.LogAppEvent (analText );
+		}
+    }
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+public class RateButton : MonoBehaviour, IPointerClickHandler
+{
+
+	public void OnPointerClick(PointerEventData eventData)
+	{	
+		// Accept and Discard are passed to the dialog as its two answer callbacks.
+		DialogWindow.Show (XLocalization.Get ("Did you like our app?"), Accept, Discard);
+	}
+	private void Accept(){
+	}
+	private void Discard(){
+
+	}
+}
