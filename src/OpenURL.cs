@@ -8,6 +8,7 @@ public class OpenURL : MonoBehaviour
 
     public void OnClick()
     {
+		Application.OpenURL(URL);
 		// Taps before the Facebook SDK has initialized are not logged.
 		if (FB.IsInitialized) 
 		{

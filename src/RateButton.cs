@@ -10,6 +10,7 @@ public class RateButton : MonoBehaviour, IPointerClickHandler
 		DialogWindow.Show (XLocalization.Get ("Did you like our app?"), Accept, Discard);
 	}
 	private void Accept(){
+		Application.OpenURL("market://details?id=" + Application.identifier);
 	}
 	private void Discard(){
 
