@@ -110,6 +110,7 @@ public class JobTests
 		listener.AddComponent<ShopListener>();
 		ShopItem gold = new ShopItem { id = "Gold2", buyCount = 250, maxCount = 1 };
 		Shop.Buy(gold);
+		Assert.Equal(0, gold.CurrentCount);
 		Billing.paid = true;
 		Shop.Buy(gold);
 		Shop.Buy(gold);
