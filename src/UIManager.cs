@@ -35,8 +35,7 @@ public class UIManager : MonoBehaviour {
 	RectTransform canvas;
 	public float bannerHeight{
 		get{
-			float density = 1f;
-			density = AndroidScreenInfo.Density;
+			float density = AndroidScreenInfo.Density;
 			// Example: 50dp at density 2 on a 1920px screen with a 1280-unit canvas gives
 			// 50*2*(1280/1920) ≈ 66.7 units.
 			return bannerSizeInDP * density*ScreenSizeDelta;
